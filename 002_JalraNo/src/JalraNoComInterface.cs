@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using TorriRen;
+using topTapiEvents = TorriRen.topTapiEvents;
 using System.Threading;
 
 namespace JalraNo

@@ -5,6 +5,7 @@ namespace TopTapiTest
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using TorriRen;
+	using topTapiEvents = TorriRen.topTapiEvents;
 
 	public class frmMain : System.Windows.Forms.Form
 	{

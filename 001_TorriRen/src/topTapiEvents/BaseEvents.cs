@@ -1,6 +1,6 @@
 using System;
 
-namespace topTapiEvents
+namespace TorriRen.topTapiEvents
 {
 	#region Line Request Callback
 	/// <summary>Event arguments for a Line Request callback</summary>

@@ -1,4 +1,4 @@
-namespace topTapiEvents
+namespace TorriRen.topTapiEvents
 {
 	/// <summary>
 	/// Follows the standard (sender, args) event pattern, so any handler of this shape can be
