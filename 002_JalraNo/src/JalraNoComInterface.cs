@@ -213,11 +213,9 @@ namespace JalraNo
                 return false;
             }
             
-            gintDeviceID = intDeviceIDP;
-
             // -1 means GetDeviceID found no line for the number, so nothing is opened and false is
             // returned.
-            if (gintDeviceID != -1)
+            if (intDeviceIDP != -1)
             {
                 // Closing the open line first also removes the event handlers, so they are not
                 // attached twice when the line is reopened.
@@ -226,6 +224,7 @@ namespace JalraNo
                     if (!ResetLine())
                         return false;
                 }
+                gintDeviceID = intDeviceIDP;
 
                 // Monitor | owner = 2 | 4 = 6, so the line both watches calls and may answer or
                 // drop them.
