@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using JalraNo;
 using Xunit;
 
@@ -57,6 +58,39 @@ namespace TopTapi.Tests
             {
                 component.ShutDown();
                 Environment.SetEnvironmentVariable("TOPTAPI_LINES", null);
+            }
+        }
+    
+
+        [Fact]
+        public void AHostHearsOfIncomingConnectedAndEndedCalls()
+        {
+            var component = new TopTapiInterface();
+            var heard = new List<string>();
+            component.OnCallIncoming += n => heard.Add("incoming " + n);
+            component.OnCallConnected += n => heard.Add("connected " + n);
+            component.OnCallDisconnected += n => heard.Add("disconnected " + n);
+            try
+            {
+                Assert.True(component.Init("202"));
+                var exchange = TopTapiInterface.gobjTapi;
+                exchange.CTapiLineOpen(0, 4, 6, 0);
+                exchange.CTapiLineDial(0, "202", 0, 0);
+                Assert.Equal(new[] { "incoming 201" }, heard);
+
+                component.Answer();
+                Assert.Contains("connected 201", heard);
+                heard.Clear();
+                component.HangUp();
+                Assert.Equal(new[] { "disconnected ", "disconnected " }, heard);
+
+                heard.Clear();
+                component.Dial("0301234");
+                Assert.Equal(new[] { "connected 0301234" }, heard);
+            }
+            finally
+            {
+                component.ShutDown();
             }
         }
     }
