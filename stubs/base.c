@@ -18,10 +18,28 @@ int nlines;
 static callback_t callback;
 static int inited, app_handle = 0x100, debug_mode;
 static char debug_file[512];
-static pthread_mutex_t mutex = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP;
+/* One lock around each routine, taken again by a routine that an event handler calls; it is let
+ * go while a handler runs, so that an exception thrown there cannot leave it held. */
+static pthread_mutex_t mutex = PTHREAD_MUTEX_INITIALIZER;
+static pthread_t owner;
+static int depth;
 
-void lock(void) { pthread_mutex_lock(&mutex); }
-void unlock(void) { pthread_mutex_unlock(&mutex); }
+void lock(void)
+{
+    if (depth && pthread_equal(owner, pthread_self())) {
+        depth++;
+        return;
+    }
+    pthread_mutex_lock(&mutex);
+    owner = pthread_self();
+    depth = 1;
+}
+
+void unlock(void)
+{
+    if (depth && pthread_equal(owner, pthread_self()) && --depth == 0)
+        pthread_mutex_unlock(&mutex);
+}
 
 /* TopTapi reads native text addresses as int, so every text handed out lies in an arena below
  * 2^31, used as a ring: a text stays valid until about a megabyte of later texts has passed. */
@@ -84,8 +102,16 @@ void trace(const char *fn, const char *fmt, ...)
 
 void post(int dev, int msg, int v1, int v2, int v3, int v4, int v5, const char *s1, const char *s2)
 {
-    if (callback)
-        callback(dev, msg, v1, v2, v3, v4, v5, 0, strret(s1), strret(s2), 0);
+    int held = depth, p1 = strret(s1), p2 = strret(s2);
+    callback_t cb = callback;
+    if (!cb)
+        return;
+    depth = 0;
+    pthread_mutex_unlock(&mutex);
+    cb(dev, msg, v1, v2, v3, v4, v5, 0, p1, p2, 0);
+    pthread_mutex_lock(&mutex);
+    owner = pthread_self();
+    depth = held;
 }
 
 static const char *error_text(int rc)
@@ -101,19 +127,18 @@ static const char *error_text(int rc)
         {E_INVALPARKID, "LINEERR_INVALPARKID"}, {E_INVALTRANSFERMODE, "LINEERR_INVALTRANSFERMODE"},
         {E_NOCONFERENCE, "LINEERR_NOCONFERENCE"}, {E_OPERATIONFAILED, "LINEERR_OPERATIONFAILED"},
         {E_OPERATIONUNAVAIL, "LINEERR_OPERATIONUNAVAIL"},
-        {E_UNINITIALIZED, "LINEERR_UNINITIALIZED"}, {E_INVALAGENTSTATE, "LINEERR_INVALAGENTSTATE"},
-        {E_LICENCE, "serial number or key refused"}};
+        {E_UNINITIALIZED, "LINEERR_UNINITIALIZED"}, {E_INVALAGENTSTATE, "LINEERR_INVALAGENTSTATE"}};
     for (size_t i = 0; i < sizeof names / sizeof names[0]; i++)
         if (names[i].code == rc)
             return names[i].text;
     return "error";
 }
 
-/* Leaves an exported routine: a LINEERR_* result (or the licence refusal) is reported as MSG_TAPI
- * with the routine's name; masks with the top bit set are results, not errors. */
+/* Leaves an exported routine: a LINEERR_* result is reported as MSG_TAPI with the routine's name;
+ * masks with the top bit set are results, not errors. */
 int fin(const char *fn, int dev, int rc)
 {
-    if (rc == E_LICENCE || ((unsigned)rc > 0x80000000u && (unsigned)rc < 0x80000100u))
+    if ((unsigned)rc > 0x80000000u && (unsigned)rc < 0x80000100u)
         post(dev, MSG_TAPI, 0, rc, 0, 0, 0, fn, error_text(rc));
     trace(fn, "returns %d", rc);
     unlock();
