@@ -117,7 +117,7 @@ void post(int dev, int msg, int v1, int v2, int v3, int v4, int v5, const char *
 static const char *error_text(int rc)
 {
     static const struct { int code; const char *text; } names[] = {
-        {E_ALLOCATED, "LINEERR_ALLOCATED"}, {E_BADDEVICEID, "LINEERR_BADDEVICEID"},
+        {E_BADDEVICEID, "LINEERR_BADDEVICEID"},
         {E_INVALADDRESS, "LINEERR_INVALADDRESS"}, {E_INVALADDRESSID, "LINEERR_INVALADDRESSID"},
         {E_INVALCALLHANDLE, "LINEERR_INVALCALLHANDLE"},
         {E_INVALCALLPRIVILEGE, "LINEERR_INVALCALLPRIVILEGE"},

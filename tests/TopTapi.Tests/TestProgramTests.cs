@@ -68,6 +68,15 @@ namespace TopTapi.Tests
             }
         }
 
+        /// <summary>Line 201 dials 202, and 202, selected, answers.</summary>
+        static void CallFrom201To202Answered(frmMain form)
+        {
+            Set(form, "txtNumber", "202");
+            Handler(form, "cmdDial_Click");
+            Field<CheckedListBox>(form, "lstDevices").SelectedIndex = 1;
+            Handler(form, "cmdAnswer_Click");
+        }
+
         static string Log(frmMain form)
         {
             string text = Field<TextBox>(form, "txtStatus").Text;
@@ -100,11 +109,7 @@ namespace TopTapi.Tests
         {
             BehindTheLicenceCheck(form =>
             {
-                var lines = Field<CheckedListBox>(form, "lstDevices");
-                Set(form, "txtNumber", "202");
-                Handler(form, "cmdDial_Click");
-                lines.SelectedIndex = 1;
-                Handler(form, "cmdAnswer_Click");
+                CallFrom201To202Answered(form);
                 Handler(form, "cmdCallRelevantInfos_Click");
                 Handler(form, "cmdDrop_Click");
                 string log = Log(form);
@@ -125,10 +130,7 @@ namespace TopTapi.Tests
         {
             BehindTheLicenceCheck(form =>
             {
-                Set(form, "txtNumber", "202");
-                Handler(form, "cmdDial_Click");
-                Field<CheckedListBox>(form, "lstDevices").SelectedIndex = 1;
-                Handler(form, "cmdAnswer_Click");
+                CallFrom201To202Answered(form);
                 Handler(form, "cmdHold_Click");
                 Handler(form, "cmdUnhold_Click");
                 Handler(form, "cmdSetupTransfer_Click");
@@ -150,10 +152,7 @@ namespace TopTapi.Tests
         {
             BehindTheLicenceCheck(form =>
             {
-                Set(form, "txtNumber", "202");
-                Handler(form, "cmdDial_Click");
-                Field<CheckedListBox>(form, "lstDevices").SelectedIndex = 1;
-                Handler(form, "cmdAnswer_Click");
+                CallFrom201To202Answered(form);
                 Set(form, "txtNumberSetup", "0301234");
                 Handler(form, "cmdSetupConference_Click");
                 Handler(form, "cmdAddCall_Click");
@@ -171,11 +170,8 @@ namespace TopTapi.Tests
         {
             BehindTheLicenceCheck(form =>
             {
-                Set(form, "txtNumber", "202");
-                Handler(form, "cmdDial_Click");
+                CallFrom201To202Answered(form);
                 var lines = Field<CheckedListBox>(form, "lstDevices");
-                lines.SelectedIndex = 1;
-                Handler(form, "cmdAnswer_Click");
                 Field<RadioButton>(form, "optDTMF").Checked = true;
                 Handler(form, "cmdDigitMonitoring_Click");
                 Field<NumericUpDown>(form, "numberDigitsUpDown").Value = 3;
