@@ -2658,11 +2658,9 @@ namespace TopTapiTest
 			int[] iCalls = new int[e.cNumCalls];
 			
 			txtConfStatus.Text = "";
-			// Call handles are read from the selected line, not from e.cDeviceId, so the list can
-			// be wrong if the event comes from another line.
 			for (int i = 0;i <= e.cNumCalls - 1;i++)
 			{
-				iCalls[i] = cTapi.CgetConfCalls(lstDevices.SelectedIndex,i);
+				iCalls[i] = cTapi.CgetConfCalls(e.cDeviceId,i);
 				txtConfStatus.AppendText(iCalls[i].ToString() + "\r\n");
 			}
 			

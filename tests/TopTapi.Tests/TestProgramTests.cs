@@ -147,21 +147,40 @@ namespace TopTapi.Tests
             });
         }
 
+        /// <summary>202, selected, holds a conference with 201 and 0301234; the box's calls.</summary>
+        static string[] ConferenceOn202(frmMain form)
+        {
+            CallFrom201To202Answered(form);
+            Set(form, "txtNumberSetup", "0301234");
+            Handler(form, "cmdSetupConference_Click");
+            Handler(form, "cmdAddCall_Click");
+            return Field<TextBox>(form, "txtConfStatus").Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         [Fact]
         public void ConferenceTabListsTheConferenceCalls()
         {
             BehindTheLicenceCheck(form =>
             {
-                CallFrom201To202Answered(form);
-                Set(form, "txtNumberSetup", "0301234");
-                Handler(form, "cmdSetupConference_Click");
-                Handler(form, "cmdAddCall_Click");
-                string[] calls = Field<TextBox>(form, "txtConfStatus").Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] calls = ConferenceOn202(form);
                 Assert.Equal(2, calls.Length);
                 Assert.Contains("TapiLineAddToConference DeviceId: 1 returns: 0", Log(form));
                 Set(form, "txtCallHandleRemove", calls[1]);
                 Handler(form, "cmdRemove_Click");
                 Assert.Single(Field<TextBox>(form, "txtConfStatus").Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
+            });
+        }
+
+        [Fact]
+        public void ConferenceTabListsTheMembersLeftWhenAMemberOnTheSelectedLineHangsUp()
+        {
+            BehindTheLicenceCheck(form =>
+            {
+                string[] calls = ConferenceOn202(form);
+                Field<CheckedListBox>(form, "lstDevices").SelectedIndex = 0;
+                Handler(form, "cmdDrop_Click");
+                Assert.Contains("OnConferenceChanged: DeviceId : 1", Log(form));
+                Assert.Equal(calls[1] + "\r\n", Field<TextBox>(form, "txtConfStatus").Text);
             });
         }
 
