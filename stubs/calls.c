@@ -212,10 +212,12 @@ static void route(Call *from, const char *ext, const char *number, int reason, c
     variant = from ? 0x3 : 0x5;
     variant |= 0x8 | variant << 4 | variant << 8 | variant << 12 | 0x80 | 0x800 | 0x8000;
     m &= variant;
-    if (hops < 5 && l->fwd_dest[0] &&
-        ((m & 0xF) || (busy && (m & 0xF0F0)) || (!l->open && (m & 0xFF00)))) {
-        route(from, ext, l->fwd_dest, (m & 0xF) ? REASON_FWDUNCOND : busy ? REASON_FWDBUSY : REASON_FWDNOANSWER,
-              l->address, hops + 1);
+    if (hops < 5 && ((m & 0xF) || (busy && (m & 0xF0F0)) || (!l->open && (m & 0xFF00)))) {
+        if (l->fwd_dest[0])
+            route(from, ext, l->fwd_dest, (m & 0xF) ? REASON_FWDUNCOND : busy ? REASON_FWDBUSY : REASON_FWDNOANSWER,
+                  l->address, hops + 1);
+        else if (from) /* do not disturb: a forward with no destination */
+            set_state(from, BUSY);
         return;
     }
     if (!l->open || busy || !(c = new_call(t))) {
@@ -796,10 +798,10 @@ int TapiLineForward(int dev, int all_addresses, int address_id, const char *dest
         RET(E_INVALADDRESSID);
     if (mode & ~0xFFFF || rings < 0)
         RET(E_INVALPARAM);
-    if (mode && (!dest || !*dest || strlen(dest) >= sizeof lines[dev].fwd_dest))
+    if (mode && dest && strlen(dest) >= sizeof lines[dev].fwd_dest)
         RET(E_INVALADDRESS);
-    lines[dev].fwd_mode = mode;
-    snprintf(lines[dev].fwd_dest, sizeof lines[dev].fwd_dest, "%s", mode ? dest : "");
+    lines[dev].fwd_mode = mode; /* a mode with an empty destination is "do not disturb" */
+    snprintf(lines[dev].fwd_dest, sizeof lines[dev].fwd_dest, "%s", mode && dest ? dest : "");
     post(dev, MSG_LINEFORWARD, 0, 0, 0, 0, 0, NULL, NULL);
     RET(0);
 }

@@ -205,8 +205,29 @@ namespace TopTapi.Tests
                 Assert.Equal(0, x.Tapi.CTapiLineForward(1, 0, 0, "", 0, 0));
                 x.Tapi.CgetForwardStatus(1, 0, ref dest, ref mode);
                 Assert.Equal(new object[] { "", 0 }, new object[] { dest, mode });
-                Assert.Equal(unchecked((int)0x80000010), x.Tapi.CTapiLineForward(1, 0, 0, "", 0, 1));
                 Assert.Equal(Exchange.LINEERR_INVALPARAM, x.Tapi.CTapiLineForward(1, 0, 0, "203", 0, 0x10000));
+            }
+        }
+
+        [Fact]
+        public void DoNotDisturbIsAForwardWithNoDestinationThatTurnsCallsAway()
+        {
+            using (var x = new Exchange())
+            {
+                Assert.Equal(0, x.Tapi.CTapiLineForward(1, 1, 0, "", 0, 1));
+                Assert.Equal(1, x.Of<LineForwardEventArgs>().Single().cDeviceId);
+                string dest = "202";
+                int mode = 0;
+                Assert.Equal(0, x.Tapi.CgetForwardStatus(1, 0, ref dest, ref mode));
+                Assert.Equal(new object[] { "", 1 }, new object[] { dest, mode });
+                x.Tapi.CTapiLineDial(0, "202", 0, 0);
+                Assert.Equal("BUSY", x.States(0).Last());
+                Assert.Empty(x.States(1));
+
+                x.Tapi.CTapiLineDrop(0, 0);
+                Assert.Equal(0, x.Tapi.CTapiLineForward(1, 1, 0, "", 0, 0));
+                x.Tapi.CTapiLineDial(0, "202", 0, 0);
+                Assert.Equal(new[] { "OFFERING" }, x.States(1));
             }
         }
 
