@@ -1,6 +1,7 @@
 /* Stand-in for topTapi2.dll (and kernel32's lstrlenA/lstrcpyA): library start and licence, lines,
  * capabilities and their texts, open and close, debug trace. The real library drives the Windows
- * telephony system and an exchange that these machines lack; see stubs/README.md. */
+ * telephony system and an exchange that these machines lack; see the README's section
+ * "Stand-ins (stubs/)". */
 #define _GNU_SOURCE
 #include <pthread.h>
 #include <stdarg.h>
