@@ -317,18 +317,19 @@ namespace JalraNo
                 gobjTapi.key = "";
                 gobjTapi.iswindowApp = false;
                 intInitResult = gobjTapi.Init();
-
-                // The object is discarded, so the next call builds and initializes it again from
-                // scratch.
-                if (intInitResult == 1015)
-                {
-                    //Cancel
-                    gobjTapi = null;
-                }
             }
             else
             {
                 Logger.Log(LogLevel.INFORMATION, "Init with keys succeeded", intInitResult, "InitTapiConnection");
+            }
+
+            // A failed object is disposed and discarded, so the next call builds and initializes
+            // it again from scratch.
+            if (intInitResult != 0)
+            {
+                //Cancel
+                gobjTapi.Dispose();
+                gobjTapi = null;
             }
 
             return intInitResult == 0;
