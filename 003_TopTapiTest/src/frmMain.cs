@@ -2702,8 +2702,9 @@ namespace TopTapiTest
 			for (int i = 0;i <= cTapi.lineCount - 1;i++)
 			lstDevices.Items.Add(cTapi.getDevName(i));
 			
-			// Throws when no lines were found, because index 0 does not exist in an empty list.
-			lstDevices.SelectedIndex = 0;
+			// With no lines found the list stays empty and nothing is selected.
+			if (lstDevices.Items.Count > 0)
+				lstDevices.SelectedIndex = 0;
 			
 			cboForwardMode.Items.Add("LINEFORWARDMODE_UNCOND");
 			cboForwardMode.Items.Add("LINEFORWARDMODE_UNCONDINTERNAL");
@@ -3113,9 +3114,9 @@ namespace TopTapiTest
 				for (int i = 0;i <= cTapi.CgetNumAddresses(lstDevices.SelectedIndex) - 1;i++)
 					cboAddresses.Items.Add(cTapi.CgetAddress(lstDevices.SelectedIndex,i));
 				
-				// Throws if the line reports no addresses, because index 0 does not exist in an
-				// empty combo.
-				cboAddresses.SelectedIndex = 0;
+				// If the line reports no addresses, the combo stays empty and nothing is selected.
+				if (cboAddresses.Items.Count > 0)
+					cboAddresses.SelectedIndex = 0;
 				
 				int ForwardMode = 0;
 				string sDestAdr = "";

@@ -25,14 +25,17 @@ namespace TopTapi.Tests
         {
             using (var form = new frmMain())
             {
-                var ex = Record.Exception(() => Handler(form, "Form1_Load"));
+                Handler(form, "Form1_Load");
+                Field<TabControl>(form, "tabControl1").SelectedTab = Field<TabPage>(form, "tabLineForward");
+                Handler(form, "tabControl1_Click");
                 string status = Field<TextBox>(form, "txtStatus").Text;
                 Field<TorriRen.TopTapi>(form, "cTapi").Dispose();
 
                 Assert.Contains("topTapi2 DLL Version topTapi2 exchange stand-in", status);
                 Assert.Contains("TapiLineInitEx returns: 1015", status);
                 Assert.Contains("TapiLineInitEx 0 lines found", status);
-                Assert.IsType<ArgumentOutOfRangeException>(ex.InnerException);
+                Assert.Equal(-1, Field<CheckedListBox>(form, "lstDevices").SelectedIndex);
+                Assert.Equal(0, Field<ComboBox>(form, "cboNextAgentState").SelectedIndex);
             }
         }
 
