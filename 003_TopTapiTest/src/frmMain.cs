@@ -884,6 +884,7 @@ namespace TopTapiTest
 			this.txtCallHandleRemove.Name = "txtCallHandleRemove";
 			this.txtCallHandleRemove.Size = new System.Drawing.Size(116, 20);
 			this.txtCallHandleRemove.TabIndex = 3;
+			this.txtCallHandleRemove.Text = "0";
 			// 
 			// cmdRemove
 			// 
@@ -963,6 +964,7 @@ namespace TopTapiTest
 			this.txtCallHAndleAdd.Name = "txtCallHAndleAdd";
 			this.txtCallHAndleAdd.Size = new System.Drawing.Size(116, 20);
 			this.txtCallHAndleAdd.TabIndex = 3;
+			this.txtCallHAndleAdd.Text = "0";
 			// 
 			// cmdAddCall
 			// 
@@ -1267,6 +1269,7 @@ namespace TopTapiTest
 			this.txtLampId.Name = "txtLampId";
 			this.txtLampId.Size = new System.Drawing.Size(52, 20);
 			this.txtLampId.TabIndex = 1;
+			this.txtLampId.Text = "0";
 			// 
 			// cboLampMode
 			// 
@@ -3263,7 +3266,7 @@ namespace TopTapiTest
 		{
 			int result=0;
 
-			result = cTapi.CTapiLineAddToConference(lstDevices.SelectedIndex, 0, 0);
+			result = cTapi.CTapiLineAddToConference(lstDevices.SelectedIndex, 0, System.Convert.ToInt32(txtCallHAndleAdd.Text));
 			txtStatus.AppendText("TapiLineAddToConference DeviceId: " + lstDevices.SelectedIndex + " returns: " + result + "\r\n\r\n");
 		}
 
@@ -3328,8 +3331,7 @@ namespace TopTapiTest
 					break;
 			}
 			
-			// txtLampId starts empty, so it must be filled with an integer, or Convert throws
-			// FormatException.
+			// txtLampId starts at 0 and must hold an integer, or Convert throws FormatException.
 			result = cTapi.CTapiPhoneSetLamp(lstDevices.SelectedIndex, System.Convert.ToInt32(txtLampId.Text), LampMode);
 			txtStatus.AppendText("TapiPhoneSetLamp DeviceId: " + lstDevices.SelectedIndex + " returns: " + result + "\r\n\r\n");
 			
