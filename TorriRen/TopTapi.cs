@@ -314,7 +314,7 @@ namespace TorriRen
 		private const uint LINECALLFEATURE2_ONESTEPTRANSFER  = 0x00000002;
 		private const uint LINECALLFEATURE2_COMPLCAMPON      = 0x00000004;
 		private const uint LINECALLFEATURE2_COMPLCALLBACK    = 0x00000008;
-		private const uint LINECALLFEATURE2_COMPLuintRUDE      = 0x00000010;
+		private const uint LINECALLFEATURE2_COMPLINTRUDE     = 0x00000010;
 		private const uint LINECALLFEATURE2_COMPLMESSAGE     = 0x00000020;
 		private const uint LINECALLFEATURE2_TRANSFERNORM     = 0x00000040;
 		private const uint LINECALLFEATURE2_TRANSFERCONF     = 0x00000080;
@@ -374,7 +374,7 @@ namespace TorriRen
 		private const int TAPIERR_UNKNOWNREQUESTID	=-15;
 		private const int TAPIERR_REQUESTFAILED		=-16;
 		private const int TAPIERR_REQUESTCANCELLED 	=-17;
-		private const int TAPIERR_INVALPOuintER		=-18;
+		private const int TAPIERR_INVALPOINTER		=-18;
 		private const int TAPIERR_NOTADMIN			=-19; 
 		
 		// TAPI2 Standard Errors
@@ -428,7 +428,7 @@ namespace TorriRen
 		private const uint LINEERR_INVALPARAM		=     0x80000032;
 		private const uint LINEERR_INVALPARKID		=     0x80000033;
 		private const uint LINEERR_INVALPARKMODE	=     0x80000034;
-		private const uint LINEERR_INVALPOuintER		=     0x80000035;
+		private const uint LINEERR_INVALPOINTER		=     0x80000035;
 		private const uint LINEERR_INVALPRIVSELECT	=     0x80000036;
 		private const uint LINEERR_INVALRATE		=     0x80000037;
 		private const uint LINEERR_INVALREQUESTMODE	=     0x80000038;
