@@ -1291,16 +1291,16 @@ namespace TorriRen
 		{
 			// Callback is set
 			cb = new CallBack(CallBackProc);
-			// The fourth argument to TapiLineInitEx is 1 for a window application and 2 otherwise.
+			// The fifth argument to TapiLineInitEx is 1 for a window application and 2 otherwise.
 			// sn, key and iswindowApp are read here, so they must be set before Init. LineCount is
 			// passed by ref and holds whatever the native side writes back.
 			if (IsWindowApp == true) 
 			{
-				return TapiLineInitEx(SN,Key,cb, ref LineCount, 1, 0);
+				return TapiLineInitEx(SN,Key,cb, ref LineCount, FL_CB_WINDOW, 0);
 			}
 			else
 			{
-				return TapiLineInitEx(SN,Key,cb, ref LineCount, 2, 0);
+				return TapiLineInitEx(SN,Key,cb, ref LineCount, FL_CB_THREAD, 0);
 			}
 		}
 		/// <summary>
@@ -1309,9 +1309,7 @@ namespace TorriRen
 		/// </summary>
 		public int Init()
 		{
-			int RetVal;
-			RetVal = _Init();
-			return RetVal;
+			return _Init();
 		}
 		#region Get Methods
 		/// <summary>
@@ -1794,22 +1792,22 @@ namespace TorriRen
 					// is literal text and must be kept in step with its case value.
 					switch(CValue2)
 					{
-						case 0x00000001: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_IDLE"));break;
-						case 0x00000002: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_OFFERING"));break;
-						case 0x00000004: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ACCEPTED"));break;
-						case 0x00000008: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DIALTONE"));break;
-						case 0x00000010: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DIALING"));break;
-						case 0x00000020: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_RINGBACK"));break;
-						case 0x00000040: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_BUSY"));break;
-						case 0x00000080: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_SPECIALINFO"));break;
-						case 0x00000100: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_CONNECTED"));break;
-						case 0x00000200: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_PROCEEDING"));break;
-						case 0x00000400: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLD"));break;
-						case 0x00000800: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_CONFERENCED"));break;
-						case 0x00001000: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLDPENDCONF"));break;
-						case 0x00002000: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLDPENDTRANSFER"));break;
-						case 0x00004000: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DISCONNECTED"));break;
-						case 0x00008000: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_UNKNOWN"));break;
+						case LINECALLSTATE_IDLE: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_IDLE"));break;
+						case LINECALLSTATE_OFFERING: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_OFFERING"));break;
+						case LINECALLSTATE_ACCEPTED: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ACCEPTED"));break;
+						case LINECALLSTATE_DIALTONE: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DIALTONE"));break;
+						case LINECALLSTATE_DIALING: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DIALING"));break;
+						case LINECALLSTATE_RINGBACK: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_RINGBACK"));break;
+						case LINECALLSTATE_BUSY: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_BUSY"));break;
+						case LINECALLSTATE_SPECIALINFO: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_SPECIALINFO"));break;
+						case LINECALLSTATE_CONNECTED: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_CONNECTED"));break;
+						case LINECALLSTATE_PROCEEDING: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_PROCEEDING"));break;
+						case LINECALLSTATE_ONHOLD: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLD"));break;
+						case LINECALLSTATE_CONFERENCED: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_CONFERENCED"));break;
+						case LINECALLSTATE_ONHOLDPENDCONF: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLDPENDCONF"));break;
+						case LINECALLSTATE_ONHOLDPENDTRANSFER: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_ONHOLDPENDTRANSFER"));break;
+						case LINECALLSTATE_DISCONNECTED: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_DISCONNECTED"));break;
+						case LINECALLSTATE_UNKNOWN: DoCallState(new TorriRen.topTapiEvents.CallStateEventArgs(CDeviceId,CValue1,CValue5,CValue2,"LINECALLSTATE_UNKNOWN"));break;
 					}
 					break;
 				}
@@ -1913,19 +1911,19 @@ namespace TorriRen
 					// 0x00000002 or a combination like 0x00000240, is dropped without an event.
 					switch(CValue2)
 					{
-						case 0x00000001:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OTHER"));break;
-						case 0x00000004:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CONNECTED"));break;
-						case 0x00000008:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_DISCONNECTED"));break;
-						case 0x00000040:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_INSERVICE"));break;
-						case 0x00000080:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OUTOFSERVICE"));break;
-						case 0x00000100:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_MAINTENANCE"));break;
-						case 0x00000200:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OPEN"));break;
-						case 0x00000400:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CLOSE"));break;
-						case 0x00040000:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_REINIT"));break;
-						case 0x00100000:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CAPSCHANGE"));break;
-						case 0x00200000:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CONFIGCHANGE"));break;
-						case 0x00400000:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_TRANSLATECHANGE"));break;
-						case 0x01000000:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_REMOVED"));break;
+						case LINEDEVSTATE_OTHER:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OTHER"));break;
+						case LINEDEVSTATE_CONNECTED:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CONNECTED"));break;
+						case LINEDEVSTATE_DISCONNECTED:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_DISCONNECTED"));break;
+						case LINEDEVSTATE_INSERVICE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_INSERVICE"));break;
+						case LINEDEVSTATE_OUTOFSERVICE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OUTOFSERVICE"));break;
+						case LINEDEVSTATE_MAINTENANCE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_MAINTENANCE"));break;
+						case LINEDEVSTATE_OPEN:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_OPEN"));break;
+						case LINEDEVSTATE_CLOSE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CLOSE"));break;
+						case LINEDEVSTATE_REINIT:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_REINIT"));break;
+						case LINEDEVSTATE_CAPSCHANGE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CAPSCHANGE"));break;
+						case LINEDEVSTATE_CONFIGCHANGE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_CONFIGCHANGE"));break;
+						case LINEDEVSTATE_TRANSLATECHANGE:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_TRANSLATECHANGE"));break;
+						case LINEDEVSTATE_REMOVED:DoLineDevState(new TorriRen.topTapiEvents.LineDevStateEventArgs(CDeviceId,CValue2,"LINEDEVSTATE_REMOVED"));break;
 					}
 					break;
 				}
