@@ -375,7 +375,7 @@ namespace JalraNo
                 return "";
 
             // Gives "device name: address of address 0" for the line at that index.
-            string lsLineName = Convert.ToString(gobjTapi.getDevName(intIndexP)) + ": " + Convert.ToString(gobjTapi.CgetAddress(intIndexP, 0));
+            string lsLineName = gobjTapi.getDevName(intIndexP) + ": " + gobjTapi.CgetAddress(intIndexP, 0);
 
             return lsLineName;
 
@@ -402,7 +402,7 @@ namespace JalraNo
                 return;
 
             // Passes owner privilege (4) for call 0 before answering.
-            gobjTapi.CTapiLineSetCallPrivilege(gintDeviceID, 0, 4);
+            gobjTapi.CTapiLineSetCallPrivilege(gintDeviceID, 0, LINECALLPRIVILEGE_OWNER);
             gobjTapi.CTapiLineAnswer(gintDeviceID, 0);
 
         }
