@@ -2780,7 +2780,7 @@ namespace TopTapiTest
 			{
 				// Opening and closing follow the check state being entered, so the item's index
 				// doubles as the device id given to the library.
-				result = cTapi.CTapiLineOpen(e.Index, 4, 6, 0);
+				result = cTapi.CTapiLineOpen(e.Index, TopTapi.LINEMEDIAMODE_INTERACTIVEVOICE, 6, 0);
 				txtStatus.AppendText("TapiLineOpen DeviceId: " + e.Index + " returns: " + result + "\r\n\r\n");
 			}
 			else
@@ -2822,7 +2822,7 @@ namespace TopTapiTest
 						
 			// Uses the same three open parameters as a single open in lstDevices_ItemCheck, so the
 			// two ways of opening lines behave alike.
-			cTapi.CTapiLineOpenAll(4,6,0);
+			cTapi.CTapiLineOpenAll(TopTapi.LINEMEDIAMODE_INTERACTIVEVOICE,6,0);
 			
 		}
 
@@ -2874,7 +2874,7 @@ namespace TopTapiTest
 		private void cmdCompleteTransnfer_Click(object sender, System.EventArgs e)
 		{
 			// The second argument is 1 for every call from this button.
-			int result = cTapi.CTapiLineCompleteTransfer(lstDevices.SelectedIndex,1,0);
+			int result = cTapi.CTapiLineCompleteTransfer(lstDevices.SelectedIndex,TopTapi.LINETRANSFERMODE_TRANSFER,0);
 			txtStatus.AppendText("TapiLineCompleteTransfer DeviceId: " + lstDevices.SelectedIndex + " returns: " + result + "\r\n\r\n");
 		}
 
@@ -2885,17 +2885,17 @@ namespace TopTapiTest
 			int DigitModes = 0;
 			if (optPULSE.Checked)
 			{
-				DigitModes = 1;
+				DigitModes = TopTapi.LINEDIGITMODE_PULSE;
 			}
 			
 			if (optDTMF.Checked)										
 			{
-				DigitModes = 2;
+				DigitModes = TopTapi.LINEDIGITMODE_DTMF;
 			}
 			
 			if (optDTMFEND.Checked)
 			{
-				DigitModes = 4;
+				DigitModes = TopTapi.LINEDIGITMODE_DTMFEND;
 			}
 			
 			int result = cTapi.CTapiLineMonitorDigits(lstDevices.SelectedIndex,DigitModes,0);
@@ -3133,41 +3133,41 @@ namespace TopTapiTest
 				// matches none of these tests and the label keeps its previous text.
 				if (ForwardMode == 0)
 					lblForwardStatus.Text = "NONE";
-				if (ForwardMode == 1)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNCOND)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNCOND";
-				if (ForwardMode == 2)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNCONDINTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNCONDINTERNAL";
-				if (ForwardMode == 4)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNCONDEXTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNCONDEXTERNAL";
-				if (ForwardMode == 8)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNCONDSPECIFIC)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNCONDSPECIFIC";
-				if (ForwardMode == 16)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSY)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSY";
-				if (ForwardMode == 32)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYINTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYINTERNAL";
-				if (ForwardMode == 64)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYEXTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYEXTERNAL";
-				if (ForwardMode == 128)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYSPECIFIC)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYSPECIFIC";
-				if (ForwardMode == 256)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_NOANSW)
 					lblForwardStatus.Text = "LINEFORWARDMODE_NOANSW";
-				if (ForwardMode == 512)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_NOANSWINTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_NOANSWINTERNAL";
-				if (ForwardMode == 1024)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_NOANSWEXTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_NOANSWEXTERNAL";
-				if (ForwardMode == 2048)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_NOANSWSPECIFIC)
 					lblForwardStatus.Text = "LINEFORWARDMODE_NOANSWSPECIFIC";
-				if (ForwardMode == 4096)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYNA)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYNA";
-				if (ForwardMode == 8192)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYNAINTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYNAINTERNAL";
-				if (ForwardMode == 16384)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYNAEXTERNAL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYNAEXTERNAL";
-				if (ForwardMode == 32768)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_BUSYNASPECIFIC)
 					lblForwardStatus.Text = "LINEFORWARDMODE_BUSYNASPECIFIC";
-				if (ForwardMode == 65536)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNKNOWN)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNKNOWN";
-				if (ForwardMode == 131072)
+				if (ForwardMode == TopTapi.LINEFORWARDMODE_UNAVAIL)
 					lblForwardStatus.Text = "LINEFORWARDMODE_UNAVAIL";
 				
 			}
@@ -3203,41 +3203,41 @@ namespace TopTapiTest
 			// cboForwardMode, because the mapping is by exact text. Each mode is the next power of
 			// two, for example BUSY is 16 and UNAVAIL is 131072.
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNCOND")
-				iForwardMode = 1;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNCOND;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNCONDINTERNAL")
-				iForwardMode = 2;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNCONDINTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNCONDEXTERNAL")
-				iForwardMode = 4;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNCONDEXTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNCONDSPECIFIC")
-				iForwardMode = 8;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNCONDSPECIFIC;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSY")
-				iForwardMode = 16;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSY;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYINTERNAL")
-				iForwardMode = 32;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYINTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYEXTERNAL")
-				iForwardMode = 64;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYEXTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYSPECIFIC")
-				iForwardMode = 128;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYSPECIFIC;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_NOANSW")
-				iForwardMode = 256;
+				iForwardMode = TopTapi.LINEFORWARDMODE_NOANSW;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_NOANSWINTERNAL")
-				iForwardMode = 512;
+				iForwardMode = TopTapi.LINEFORWARDMODE_NOANSWINTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_NOANSWEXTERNAL")
-				iForwardMode = 1024;
+				iForwardMode = TopTapi.LINEFORWARDMODE_NOANSWEXTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_NOANSWSPECIFIC")
-				iForwardMode = 2048;
+				iForwardMode = TopTapi.LINEFORWARDMODE_NOANSWSPECIFIC;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYNA")
-				iForwardMode = 4096;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYNA;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYNAINTERNAL")
-				iForwardMode = 8192;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYNAINTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYNAEXTERNAL")
-				iForwardMode = 16384;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYNAEXTERNAL;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_BUSYNASPECIFIC")
-				iForwardMode = 32768;
+				iForwardMode = TopTapi.LINEFORWARDMODE_BUSYNASPECIFIC;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNKNOWN")
-				iForwardMode = 65536;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNKNOWN;
 			if (cboForwardMode.Text == "LINEFORWARDMODE_UNAVAIL")
-				iForwardMode = 131072;
+				iForwardMode = TopTapi.LINEFORWARDMODE_UNAVAIL;
 			
 			// Mode 0 clears forwarding regardless of the mode chosen above, so the checkbox
 			// overrides the combo.
