@@ -318,9 +318,13 @@ namespace JalraNo
                 gobjTapi.iswindowApp = false;
                 intInitResult = gobjTapi.Init();
             }
-            else
+            else if (intInitResult == 0)
             {
                 Logger.Log(LogLevel.INFORMATION, "Init with keys succeeded", intInitResult, "InitTapiConnection");
+            }
+            else
+            {
+                Logger.Log(LogLevel.INFORMATION, "Init with keys failed", intInitResult, "InitTapiConnection");
             }
 
             // A failed object is disposed and discarded, so the next call builds and initializes
