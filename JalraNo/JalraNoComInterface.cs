@@ -134,9 +134,9 @@ namespace JalraNo
             // The device ID is the line index, and only address 0 of each line is compared, by
             // exact string match.
             for(int i = 0; i < gobjTapi.lineCount; i++){
-                string temp = gobjTapi.CgetAddress(i, 0);
-                Console.WriteLine(temp);
-                if (temp.Equals(sPhoneNumberP))
+                string lsAddress = gobjTapi.CgetAddress(i, 0);
+                Console.WriteLine(lsAddress);
+                if (lsAddress.Equals(sPhoneNumberP))
                 {
                     return i;
                 }
