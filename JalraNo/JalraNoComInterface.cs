@@ -347,9 +347,7 @@ namespace JalraNo
             {
                 intMinLevelP = liEnumLength;
             }
-            LogLevel loMinPrio = (LogLevel)intMinLevelP;
-            
-            return Logger.GetLogs(loMinPrio);
+            return Logger.GetLogs((LogLevel)intMinLevelP);
         }
 
         /// <summary>
@@ -379,9 +377,7 @@ namespace JalraNo
                 return "";
 
             // Gives "device name: address of address 0" for the line at that index.
-            string lsLineName = gobjTapi.getDevName(intIndexP) + ": " + gobjTapi.CgetAddress(intIndexP, 0);
-
-            return lsLineName;
+            return gobjTapi.getDevName(intIndexP) + ": " + gobjTapi.CgetAddress(intIndexP, 0);
 
         }
         /// <summary>
